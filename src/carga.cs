@@ -56,7 +56,7 @@ public class carga : MonoBehaviour {
     {
         if (Social.localUser.authenticated)
         {
-            GooglePlayGames.PlayGamesPlatform.Instance.ShowLeaderboardUI("YOUR_LEADERBOARD_ID");
+            GooglePlayGames.PlayGamesPlatform.Instance.ShowLeaderboardUI(GoogleServices.leaderboard_mxima_puntuacin);
         }
         else
         {

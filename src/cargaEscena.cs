@@ -46,7 +46,7 @@ public class cargaEscena : MonoBehaviour {
     {
         if (Social.localUser.authenticated)
         {
-            GooglePlayGames.PlayGamesPlatform.Instance.ShowLeaderboardUI("YOUR_LEADERBOARD_ID");
+            GooglePlayGames.PlayGamesPlatform.Instance.ShowLeaderboardUI(GoogleServices.leaderboard_mxima_puntuacin);
         }
         else
         {
