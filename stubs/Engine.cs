@@ -95,8 +95,8 @@ namespace UnityEngine
 			scenes[i]();
 		}
 
-		internal static IEnumerable<T> Activos<T>() =>
-			componentes.ToArray().OfType<T>().Where(c => c is Component k && !k.destruido && k.gameObject.activeSelf);
+		internal static IEnumerable<T> Activos<T>() where T : Component =>
+			componentes.ToArray().OfType<T>().Where(c => !c.destruido && c.gameObject.activeSelf);
 
 		internal static object Llamar(Component c, string metodo, params object[] args) =>
 			c is MonoBehaviour
