@@ -28,7 +28,7 @@ public class ActivaGO : MonoBehaviour
         if (BDRunInTheForest.destruye)
         {
             // band makes the game-over sequence run once per scene load; destruye is also cleared
-            // below so other readers see it only briefly.
+            // in activa, after the delay, so other readers see it only briefly.
             if (!band)
             {
                 band = true;
@@ -37,7 +37,6 @@ public class ActivaGO : MonoBehaviour
                 {
                     BDRunInTheForest.guardar();
                 }
-                BDRunInTheForest.destruye = false;
                 StartCoroutine(activa());
             }
         }
@@ -47,6 +46,7 @@ public class ActivaGO : MonoBehaviour
     {
         // Short delay before the score panel is swapped for the game-over panel.
         yield return new WaitForSeconds(.1f);
+        BDRunInTheForest.destruye = false;
         puntuacion.SetActive(false);
         gameOver.SetActive(true);
 

@@ -23,7 +23,7 @@ public class Bloque : MonoBehaviour {
                 if (objeto.name == "pieder" || objeto.name == "pieizq")
                 {
                     ha_colicionado = true;
-                    puntuacion.incrementarPuntos(1);
+                    puntuacion.incrementarPuntos(incremento_puntos);
                 }
             }
         }

@@ -15,7 +15,7 @@ public class audioManejador : MonoBehaviour {
         }
         else
         {
-            Destroy(audio_Manejador);
+            Destroy(gameObject);
         }
         DontDestroyOnLoad(this);
     }

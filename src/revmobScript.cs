@@ -36,8 +36,8 @@ public class revmobScript : MonoBehaviour, IRevMobListener
 		//IMPORTANTE PARA TODAS LAS COSAS QUE NO SON PARA INICIAR EL PROGRAMA
 		//verifica si RevmobScript es un Null y si lo es guarda este objeto en RevmobScript
 		if (RevmobScript != null){
-			//si no es Null se destruye revmobScript
-			Destroy (RevmobScript); 
+			//si no es Null se destruye este duplicado
+			Destroy (gameObject); 
 		}else{
 			// The static field lets other scenes reach this instance, and DontDestroyOnLoad keeps
 			// it alive across scene loads.

@@ -38,9 +38,16 @@ public class ArranqueTests : Escena
 		otroBD.AddComponent<BDRunInTheForest>();
 		var otroGooglePlay = new GameObject("otroGooglePlay");
 		otroGooglePlay.AddComponent<googlePlay>();
+		var audio = audioManejador.audio_Manejador;
+		var revmob = revmobScript.RevmobScript;
+		var otroAudio = new GameObject("otroAudio");
+		otroAudio.AddComponent<audioManejador>();
+		var otroRevmob = new GameObject("otroRevmob");
+		otroRevmob.AddComponent<revmobScript>();
 		Engine.Frame();
-		Assert.True(otroBD == null && otroGooglePlay == null);
+		Assert.True(otroBD == null && otroGooglePlay == null && otroAudio == null && otroRevmob == null);
 		Assert.Same(bd, BD);
+		Assert.True(audio && audio == audioManejador.audio_Manejador && revmob && revmob == revmobScript.RevmobScript);
 		foreach (var nombre in new[] { "googlePlay", "revmobScript", "audio" })
 		{
 			Assert.NotNull(GameObject.Find(nombre));
