@@ -45,8 +45,8 @@ public class salta : MonoBehaviour {
 		animator.SetFloat ("velx", GetComponent<Rigidbody2D> ().velocity.x);
 
 		//mapea el comprobador_suelo.position y lo guarda como tipo bool en la variable en_suelo
-		en_suelo = (bool) Physics2D.OverlapCircle (comprobador_suelo.position, comprobador_radio,
-			(int)mascara_suelo);
+		en_suelo = Physics2D.OverlapCircle (comprobador_suelo.position, comprobador_radio,
+			mascara_suelo);
 
 		//si en_suelo se cumple empieza la animación quieto
 		animator.SetBool ("quieto", en_suelo);
